@@ -1,0 +1,9 @@
+using System;
+
+namespace Elledor.App.Common.Validate.Services.Equipment
+{
+    public interface IEquipmentIdentity
+    {
+        Guid EquipmentID { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace Elledor.App.Common.Validate.Services.Events
+{
+    public delegate void DeleteCompanyResponderEventHandler(Object sender, CompanyResponderEventArgs e);
+}
