@@ -17,6 +17,8 @@ namespace Example
                     Console.WriteLine("GetHostName: " + WinInfo.GetHostName);
                     Console.WriteLine("GetMachineName: " + WinInfo.GetMachineName);
                     Console.WriteLine("ProgramPath: " + WinInfo.ProgramPath);
+                    Console.WriteLine("MotherboardID: " + WinInfo.MotherboardID);
+                    Console.WriteLine("GetCPUId: " + WinInfo.GetCPUId());
                     return 0;
                 default:
                     Console.Error.WriteLine("usage: Example.exe wininfo");

@@ -1,0 +1,115 @@
+// Stand-in for the part of System.Management (WMI, a Windows service) that WinInfo calls; Mono's
+// System.Management throws NotImplementedException. It answers from this machine's files, read
+// below the folder that the environment variable WMI_STANDIN_ROOT names (default "/"):
+// Win32_BaseBoard from /sys/class/dmi/id/board_serial, Win32_Processor from /proc/cpuinfo.
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+
+namespace System.Management
+{
+    /// <summary>
+    /// A WMI class by name; its instances are read from this machine.
+    /// </summary>
+    public class ManagementClass
+    {
+        private readonly string _ClassName;
+
+        public ManagementClass(string className)
+        {
+            _ClassName = className;
+        }
+
+        public ManagementObjectCollection GetInstances()
+        {
+            var instances = new List<ManagementObject>();
+            switch (_ClassName)
+            {
+                case "Win32_BaseBoard":
+                    var board = new Dictionary<string, object>();
+                    string serial = ReadFile("sys/class/dmi/id/board_serial");
+                    board["SerialNumber"] = serial == null ? null : serial.Trim();
+                    instances.Add(new ManagementObject(board));
+                    break;
+                case "Win32_Processor":
+                    var processor = new Dictionary<string, object>();
+                    processor["Name"] = CpuInfoField("model name");
+                    processor["Manufacturer"] = CpuInfoField("vendor_id");
+                    instances.Add(new ManagementObject(processor));
+                    break;
+            }
+            return new ManagementObjectCollection(instances);
+        }
+
+        private static string CpuInfoField(string name)
+        {
+            string text = ReadFile("proc/cpuinfo");
+            if (text == null)
+            {
+                return null;
+            }
+            foreach (string line in text.Split('\n'))
+            {
+                int colon = line.IndexOf(':');
+                if (colon > 0 && line.Substring(0, colon).Trim() == name)
+                {
+                    return line.Substring(colon + 1).Trim();
+                }
+            }
+            return null;
+        }
+
+        private static string ReadFile(string relativePath)
+        {
+            string root = Environment.GetEnvironmentVariable("WMI_STANDIN_ROOT");
+            try
+            {
+                return File.ReadAllText(Path.Combine(string.IsNullOrEmpty(root) ? "/" : root, relativePath));
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The instances of a WMI class.
+    /// </summary>
+    public class ManagementObjectCollection : IEnumerable
+    {
+        private readonly List<ManagementObject> _Items;
+
+        internal ManagementObjectCollection(List<ManagementObject> items)
+        {
+            _Items = items;
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return _Items.GetEnumerator();
+        }
+    }
+
+    /// <summary>
+    /// One WMI instance: its properties by name, null where it has none.
+    /// </summary>
+    public class ManagementObject
+    {
+        private readonly Dictionary<string, object> _Properties;
+
+        internal ManagementObject(Dictionary<string, object> properties)
+        {
+            _Properties = properties;
+        }
+
+        public object this[string propertyName]
+        {
+            get
+            {
+                object value;
+                return _Properties.TryGetValue(propertyName, out value) ? value : null;
+            }
+        }
+    }
+}
