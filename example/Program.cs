@@ -1,5 +1,6 @@
 using System;
 using Elledor.App.Common;
+using Elledor.QRCodeGenerator;
 
 namespace Example
 {
@@ -20,8 +21,13 @@ namespace Example
                     Console.WriteLine("MotherboardID: " + WinInfo.MotherboardID);
                     Console.WriteLine("GetCPUId: " + WinInfo.GetCPUId());
                     return 0;
+                case "qr":
+                    int size = args.Length > 3 ? int.Parse(args[3]) : 200;
+                    string message = new Generate().RenderImage(args[1], args[2], size, size, args.Length > 4 ? args[4] : "L");
+                    Console.WriteLine(message == "" ? "written " + args[2] : message);
+                    return message == "" ? 0 : 1;
                 default:
-                    Console.Error.WriteLine("usage: Example.exe wininfo");
+                    Console.Error.WriteLine("usage: Example.exe wininfo | qr TEXT OUTFILE [SIZE] [LEVEL]");
                     return 2;
             }
         }
