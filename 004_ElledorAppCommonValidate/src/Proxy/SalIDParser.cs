@@ -66,6 +66,7 @@ namespace Elledor.App.Common.Validate.Proxy
                     _IDOffset.Add(((int)IdentityType.EntityTypeResponder).ToString("X"), 6);
                     _IDOffset.Add(((int)IdentityType.EntityTypePatient).ToString("X"), 2);
                     _IDOffset.Add(((int)IdentityType.EntityTypeEquipment).ToString("X"), 6);
+                    _IDOffset.Add(((int)IdentityType.EntityTypeQualification).ToString("X"), 6);
                     _IDOffset.Add(((int)IdentityType.EntityTypeMedical).ToString("X"), 6);
                     _IDOffset.Add(((int)IdentityType.EntityTypeTeam).ToString("X"), 6);
                     _IDOffset.Add(((int)IdentityType.EntityTypeAssignment).ToString("X"), 2);
@@ -93,6 +94,12 @@ namespace Elledor.App.Common.Validate.Proxy
                     _GuidOffset.Add(((int)IdentityType.EntityTypeIncidentDevice).ToString("X"), 2);
                     _GuidOffset.Add(((int)IdentityType.EntityTypeIncident).ToString("X"), 2);
                     _GuidOffset.Add(((int)IdentityType.EntityTypeLocation).ToString("X"), 2);
+                    _GuidOffset.Add(((int)IdentityType.EntityTypeOrganization).ToString("X"), 2);
+                    _GuidOffset.Add(((int)IdentityType.EntityTypeResponder).ToString("X"), 2);
+                    _GuidOffset.Add(((int)IdentityType.EntityTypeEquipment).ToString("X"), 2);
+                    _GuidOffset.Add(((int)IdentityType.EntityTypeQualification).ToString("X"), 2);
+                    _GuidOffset.Add(((int)IdentityType.EntityTypeTeam).ToString("X"), 2);
+                    _GuidOffset.Add(((int)IdentityType.EntityTypeAssignment).ToString("X"), 2);
                 }
                 return _GuidOffset;
             }
@@ -613,6 +620,7 @@ namespace Elledor.App.Common.Validate.Proxy
                                                  , (int)IdentityType.EntityTypeResponder
                                                  , (int)IdentityType.EntityTypeTeam
                                                  , (int)IdentityType.EntityTypeRoster
+                                                 , (int)IdentityType.EntityTypeQualification
                                                  };
         }
 
@@ -626,6 +634,7 @@ namespace Elledor.App.Common.Validate.Proxy
     [Serializable]
     public class SalIdentityIncidentDevice : SalIdentity, ISalGuidIdentity
     {
+        public const int SalEntityType = ProxySalIDType.IncidentDevice;
         #region initialization
         public SalIdentityIncidentDevice()
             : base()

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using Elledor.Bos.Client;
 
 namespace Elledor.App.Common.Validate.Proxy {
     /// <summary>
@@ -10,6 +9,7 @@ namespace Elledor.App.Common.Validate.Proxy {
     /// </summary>
     [Serializable()]
     public class SalIdentityApplicationKey : SalIdentity {
+        public const int SalEntityType = ProxySalIDType.ApplicationKey;
         public SalIdentityApplicationKey() { ;}
 
         public SalIdentityApplicationKey(IProxyIdentity identity)
@@ -56,7 +56,7 @@ namespace Elledor.App.Common.Validate.Proxy {
             content = null;
 
             if (SalIdentity.IsParsable(identity, out content)) {
-                if (SalIdentity.EntityTypeParse(content) == BOSLookup.EntityType.ApplicationKey) {
+                if (SalIdentity.EntityTypeParse(content) == ProxySalIDType.ApplicationKey) {
                     // Requires exactly three parsed parts in addition to the entity type check.
                     if ((content != null) && (content.Length == 3)) {
                         parseSuccess = true;

@@ -10,6 +10,7 @@ namespace Elledor.App.Common.Validate.Proxy
   [System.SerializableAttribute()]
   public class SalIdentityAssignment : SalIdentity, ISalNameIdentity 
   {
+    public const int SalEntityType = ProxySalIDType.Assignment;
     #region Constructors
 
     // Zero Argument Constructor

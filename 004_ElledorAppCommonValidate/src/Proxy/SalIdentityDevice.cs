@@ -9,6 +9,7 @@ namespace Elledor.App.Common.Validate.Proxy
   [System.SerializableAttribute()]
   public class SalIdentityDevice : SalIdentity, ISalNameIdentity 
   {
+    public const int SalEntityType = ProxySalIDType.Device;
     #region Constructors
 
     // Zero Argument Constructor

@@ -8,8 +8,9 @@ namespace Elledor.App.Common.Validate.Proxy
   /// accepted.
   /// </summary>
   [System.SerializableAttribute()]
-  public class SalIdentityEquipment : SalIdentityOrganization, ISalIdentityEquipment
+  public class SalIdentityEquipment : SalIdentityOrganization, ISalOrganizationIdentity
   {
+    public new const int SalEntityType = ProxySalIDType.Equipment;
     #region Constructors
 
     // Zero Argument Constructor

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using Elledor.Bos.Client;
 
 namespace Elledor.App.Common.Validate.Proxy {
     /// <summary>
@@ -10,6 +9,7 @@ namespace Elledor.App.Common.Validate.Proxy {
     /// </summary>
     [Serializable()]
     public class SalIdentityEvacuee : SalIdentity {
+        public const int SalEntityType = ProxySalIDType.Evacuee;
         public SalIdentityEvacuee() { ;}
 
         public SalIdentityEvacuee(IProxyIdentity identity)
@@ -54,7 +54,7 @@ namespace Elledor.App.Common.Validate.Proxy {
             content = null;
 
             if (SalIdentity.IsParsable(identity, out content)) {
-                if (SalIdentity.EntityTypeParse(content) == BOSLookup.EntityType.Evacuee) {
+                if (SalIdentity.EntityTypeParse(content) == ProxySalIDType.Evacuee) {
                     // Requires exactly three parsed parts in addition to the entity type check.
                     if ((content != null) && (content.Length == 3)) {
                         parseSuccess = true;

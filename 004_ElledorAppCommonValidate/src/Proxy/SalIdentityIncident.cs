@@ -10,6 +10,7 @@ namespace Elledor.App.Common.Validate.Proxy
   [System.SerializableAttribute()]
   public class SalIdentityIncident : SalIdentity, ISalGuidIdentity 
   {
+    public const int SalEntityType = ProxySalIDType.Incident;
     #region Constructors
 
     // Zero Argument Constructor

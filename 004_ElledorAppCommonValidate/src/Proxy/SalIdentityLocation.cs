@@ -10,6 +10,7 @@ namespace Elledor.App.Common.Validate.Proxy
   [System.SerializableAttribute()]
   public class SalIdentityLocation : SalIdentity, ISalGuidIdentity 
   {
+    public const int SalEntityType = ProxySalIDType.Location;
     #region Constructors
 
     // Zero Argument Constructor

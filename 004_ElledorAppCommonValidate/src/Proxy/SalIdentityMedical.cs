@@ -10,6 +10,7 @@ namespace Elledor.App.Common.Validate.Proxy
   [System.SerializableAttribute()]
   public class SalIdentityMedical : SalIdentityOrganization, ISalOrganizationIdentity
   {
+    public new const int SalEntityType = ProxySalIDType.Medical;
     #region Constructors
 
     // Zero Argument Constructor

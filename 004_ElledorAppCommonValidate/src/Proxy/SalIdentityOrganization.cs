@@ -6,8 +6,9 @@ namespace Elledor.App.Common.Validate.Proxy
     /// Organization Identity records
     /// </summary>
     [Serializable]
-    public class SalIdentityOrganization : SalIdentity, ISalIdentityOrganization
+    public class SalIdentityOrganization : SalIdentity, ISalOrganizationIdentity
     {
+        public const int SalEntityType = ProxySalIDType.Organization;
         #region Public Ctors
         /// <summary>
         /// Default ctor, no arguments
@@ -88,7 +89,7 @@ namespace Elledor.App.Common.Validate.Proxy
                 return result;
 
             // check that is a SalID and is correct for this class
-            if (Array.IndexOf<EntityTypes>(SalIDParser.OrganizationContextTypes, EntityTypeParse(identity, out content, true)) < 0)
+            if (Array.IndexOf(SalIDParser.OrganizationContextTypes, EntityTypeParse(identity, out content, true)) < 0)
                 return result;
 
             // have dataset to continue?
@@ -100,7 +101,7 @@ namespace Elledor.App.Common.Validate.Proxy
                 return result;
 
             // count known - some types
-            if (EntityTypeParse(content) == EntityTypes.OrganizationInformation)
+            if (EntityTypeParse(content) == ProxySalIDType.Organization)
             {
                 // not last length
                 if (content.Length == 6)
@@ -134,7 +135,7 @@ namespace Elledor.App.Common.Validate.Proxy
                 // have content
                 String[] content = null;
                 // The Length > 5 guard covers the highest index read by these getters, which is 5.
-                if (Array.IndexOf<EntityTypes>(SalIDParser.OrganizationContextTypes, EntityTypeParse(Identity, out content, false)) >= 0 && content.Length > 5)
+                if (Array.IndexOf(SalIDParser.OrganizationContextTypes, EntityTypeParse(Identity, out content, false)) >= 0 && content.Length > 5)
                     result = content[2];
 
                 // Empty string, not null, is the fallback value.
@@ -157,7 +158,7 @@ namespace Elledor.App.Common.Validate.Proxy
                 // have content
                 String[] content = null;
                 // The same guard as for the country code, so content[3] is always within range.
-                if (Array.IndexOf<EntityTypes>(SalIDParser.OrganizationContextTypes, EntityTypeParse(Identity, out content, false)) >= 0 && content.Length > 5)
+                if (Array.IndexOf(SalIDParser.OrganizationContextTypes, EntityTypeParse(Identity, out content, false)) >= 0 && content.Length > 5)
                     result = content[3];
 
                 // Empty string when the identity does not parse as an organization.
@@ -179,7 +180,7 @@ namespace Elledor.App.Common.Validate.Proxy
                 // have content
                 String[] content = null;
                 // The same guard, so content[4] is always within range.
-                if (Array.IndexOf<EntityTypes>(SalIDParser.OrganizationContextTypes, EntityTypeParse(Identity, out content, false)) >= 0 && content.Length > 5)
+                if (Array.IndexOf(SalIDParser.OrganizationContextTypes, EntityTypeParse(Identity, out content, false)) >= 0 && content.Length > 5)
                     result = content[4];
 
                 // Empty string when the identity does not parse as an organization.
@@ -208,7 +209,7 @@ namespace Elledor.App.Common.Validate.Proxy
                     String[] content = null;
                     // Part 5 is the organization ID, the last part that organizations and
                     // qualifications share.
-                    if (Array.IndexOf<EntityTypes>(SalIDParser.OrganizationContextTypes, EntityTypeParse(Identity, out content, false)) >= 0 && content.Length > 5)
+                    if (Array.IndexOf(SalIDParser.OrganizationContextTypes, EntityTypeParse(Identity, out content, false)) >= 0 && content.Length > 5)
                         _SalOrgID = content[5];
                 } // end if
 

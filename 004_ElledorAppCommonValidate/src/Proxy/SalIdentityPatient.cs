@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using Elledor.Bos.Client;
 
 namespace Elledor.App.Common.Validate.Proxy {
     /// <summary>
@@ -10,6 +9,7 @@ namespace Elledor.App.Common.Validate.Proxy {
     /// </summary>
     [Serializable()]
     public class SalIdentityPatient : SalIdentity {
+        public const int SalEntityType = ProxySalIDType.Patient;
         public SalIdentityPatient() { ;}
 
         public SalIdentityPatient(IProxyIdentity identity)
@@ -62,7 +62,7 @@ namespace Elledor.App.Common.Validate.Proxy {
             content = null;
 
             if (SalIdentity.IsParsable(identity, out content)) {
-                if (SalIdentity.EntityTypeParse(content) == BOSLookup.EntityType.Patient) {
+                if (SalIdentity.EntityTypeParse(content) == ProxySalIDType.Patient) {
                     // Requires exactly three parsed parts in addition to the entity type check.
                     if ((content != null) && (content.Length == 3)) {
                         parseSuccess = true;

@@ -6,7 +6,7 @@ namespace Elledor.App.Common.Validate.Proxy
     /// Package identity record
     /// </summary>
     [Serializable]
-    public class SalIdentityQualification : SalIdentityOrganization, ISalIdentityQualification
+    public class SalIdentityQualification : SalIdentityOrganization, ISalOrganizationIdentity
     {
         #region Public Ctors
         /// <summary>
@@ -107,7 +107,7 @@ namespace Elledor.App.Common.Validate.Proxy
             content = null;
 
             // check that is a SalID and is correct for this class
-            if (SalIdentityOrganization.IsParsable(identity, out content) && EntityTypeParse(content) == EntityTypes.QualificationInformation)
+            if (SalIdentityOrganization.IsParsable(identity, out content) && EntityTypeParse(content) == ProxySalIDType.Qualification)
             // have enough elemements to parse?
                 if (content != null && content.Length == 7)
                     result = true;

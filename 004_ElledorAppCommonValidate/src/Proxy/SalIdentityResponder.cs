@@ -8,8 +8,9 @@ namespace Elledor.App.Common.Validate.Proxy
   /// accepted.
   /// </summary>
   [System.SerializableAttribute()]
-  public class SalIdentityResponder : SalIdentityOrganization, ISalIdentityResponder
+  public class SalIdentityResponder : SalIdentityOrganization, ISalOrganizationIdentity
   {
+    public new const int SalEntityType = ProxySalIDType.Responder;
     #region Constructors
 
     // Zero Argument Constructor

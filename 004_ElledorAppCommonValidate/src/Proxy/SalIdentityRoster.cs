@@ -10,6 +10,7 @@ namespace Elledor.App.Common.Validate.Proxy
   [System.SerializableAttribute()]
   public class SalIdentityRoster : SalIdentityOrganization, ISalOrganizationIdentity, ISalNameIdentity
   {
+    public new const int SalEntityType = ProxySalIDType.Roster;
     #region Constructors
     // Zero Argument Constructor
     public SalIdentityRoster()

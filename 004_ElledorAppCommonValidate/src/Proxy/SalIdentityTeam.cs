@@ -7,8 +7,9 @@ namespace Elledor.App.Common.Validate.Proxy
   /// Identity value for a team; only seven-part strings whose type code is Team are accepted.
   /// </summary>
   [System.SerializableAttribute()]
-  public class SalIdentityTeam : SalIdentityOrganization, ISalIdentityTeam
+  public class SalIdentityTeam : SalIdentityOrganization, ISalOrganizationIdentity, ISalNameIdentity
   {
+    public new const int SalEntityType = ProxySalIDType.Team;
     #region Constructors
     // Zero Argument Constructor
     public SalIdentityTeam()

@@ -7,7 +7,7 @@ namespace Elledor.App.Common.Validate.Services.Data {
     /// A crew member record that adds a role, a seat position and a leader flag to what
     /// CompanyMember already holds.
     /// </summary>
-    public class CompanyResponder
+    public partial class CompanyResponder
         : CompanyMember, Elledor.App.Common.Validate.Services.Company.Responder.ICompanyResponder {
 
         public string Role { get { return _Role; } set { _Role = value; } }

@@ -6,9 +6,9 @@ using Elledor.App.Common.Validate.Services.Company;
 namespace Elledor.App.Common.Validate.Services.Data
 {
     /// <summary>
-    /// Marker type for a responder in a company's member list. It adds no data.
+    /// A responder in a company's member list; its role, seat position and leader flag are in CompanyResponder.2.cs.
     /// </summary>
-    public class CompanyResponder : CompanyMember, ICompanyResponder
+    public partial class CompanyResponder : CompanyMember, ICompanyResponder
     {
     }
 }

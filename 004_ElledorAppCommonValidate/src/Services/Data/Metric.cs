@@ -56,7 +56,7 @@ namespace Elledor.App.Common.Validate.Services.Data {
     /// Ties a metric definition to the qualification it belongs to.
     /// </summary>
     public class MetricEntity
-        : Metric, Elledor.App.Common.Validate.Services.Qualification.IQualificationIdentity {
+        : Metric, Elledor.App.Common.Validate.Services.Qualification.IQualificationIdentity, IMetricEntity {
 
         public System.Guid QualificationID { get { return _QualificationID; } set { _QualificationID = value; } }
         private System.Guid _QualificationID;
