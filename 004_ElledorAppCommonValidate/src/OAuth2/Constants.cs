@@ -42,7 +42,7 @@ namespace Elledor.App.Common.Validate.OAuth2
         /// <summary>
         /// The credential regexes below match the scheme name at the start of the value, in any
         /// case, followed by at least one whitespace character. The reserved list holds the seven
-        /// parameter names plus the Bearer and Mac scheme names, inside a read-only wrapper that
+        /// parameter names plus the Bearer, Basic and Mac scheme names, inside a read-only wrapper that
         /// callers cannot add to or remove from.
         /// </summary>
         public static string OAuth2PARAM_basic = "Basic";
@@ -78,6 +78,7 @@ namespace Elledor.App.Common.Validate.OAuth2
             OAuth2PARAM_scope,
             OAuth2PARAM_username,
             OAuth2PARAM_bearer,
+            OAuth2PARAM_basic,
             OAuth2PARAM_mac
         });
     }

@@ -52,7 +52,7 @@ namespace Elledor.App.Common.Validate.Storage
             {
                 if (ms != null)
                 {
-                    result = ms.GetBuffer();
+                    result = ms.ToArray();
                     ms.Close();
                     ms.Dispose();
                 }

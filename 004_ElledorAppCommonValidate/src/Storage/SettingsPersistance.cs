@@ -294,7 +294,7 @@ namespace Elledor.App.Common.Validate.Storage
                     byte[] buffer = ms.GetBuffer();
                     if ((buffer != null) && (buffer.Length > 0))
                     {
-                        result = ToStringFromBytes(buffer, 0, buffer.Length);
+                        result = ToStringFromBytes(buffer, 0, (int)ms.Length);
                     }
                     ms.Close();
                     ms.Dispose();
