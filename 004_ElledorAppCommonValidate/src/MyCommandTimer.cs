@@ -391,6 +391,7 @@ namespace Elledor.App.Common.Validate
 
         public void Stop()
         {
+            this.PauseTimer = true;
         }
 
         /// <summary>
