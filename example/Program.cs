@@ -1,5 +1,6 @@
 using System;
 using Elledor.App.Common;
+using Elledor.Common.DesignerSplash;
 using Elledor.QRCodeGenerator;
 
 namespace Example
@@ -26,8 +27,14 @@ namespace Example
                     string message = new Generate().RenderImage(args[1], args[2], size, size, args.Length > 4 ? args[4] : "L");
                     Console.WriteLine(message == "" ? "written " + args[2] : message);
                     return message == "" ? 0 : 1;
+                case "splash":
+                    Console.WriteLine(new DesignerSplash().ShowSplash(args[1], 0));
+                    return 0;
+                case "about":
+                    new DesignerSplash().ShowAbout(args[1]);
+                    return 0;
                 default:
-                    Console.Error.WriteLine("usage: Example.exe wininfo | qr TEXT OUTFILE [SIZE] [LEVEL]");
+                    Console.Error.WriteLine("usage: Example.exe wininfo | qr TEXT OUTFILE [SIZE] [LEVEL] | splash VERSION | about VERSION");
                     return 2;
             }
         }
