@@ -38,6 +38,7 @@ namespace Elledor.Tests.ElledorAppCommonValidate
                 lock (remaining) Assert.Equal(6, remaining.Count);
                 lock (states) Assert.Equal(TimerState.Started, states[3]);
 
+                timer.StartMilliseconds = 1000;
                 timer.Restart();
                 timer.Pause();
                 Assert.True(timer.PauseTimer);
