@@ -33,17 +33,17 @@ namespace System.Management
                     break;
                 case "Win32_Processor":
                     var processor = new Dictionary<string, object>();
-                    processor["Name"] = CpuInfoField("model name");
-                    processor["Manufacturer"] = CpuInfoField("vendor_id");
+                    string cpuinfo = ReadFile("proc/cpuinfo");
+                    processor["Name"] = CpuInfoField(cpuinfo, "model name");
+                    processor["Manufacturer"] = CpuInfoField(cpuinfo, "vendor_id");
                     instances.Add(new ManagementObject(processor));
                     break;
             }
             return new ManagementObjectCollection(instances);
         }
 
-        private static string CpuInfoField(string name)
+        private static string CpuInfoField(string text, string name)
         {
-            string text = ReadFile("proc/cpuinfo");
             if (text == null)
             {
                 return null;
