@@ -1,5 +1,6 @@
 using System;
 using Elledor.App.Common;
+using Elledor.App.Common.Validate;
 using Elledor.Common.DesignerSplash;
 using Elledor.QRCodeGenerator;
 
@@ -33,8 +34,15 @@ namespace Example
                 case "about":
                     new DesignerSplash().ShowAbout(args[1]);
                     return 0;
+                case "validate":
+                    ContentValidationType type = (ContentValidationType)Enum.Parse(typeof(ContentValidationType), args[1], true);
+                    bool valid = CValidate.ValidateText(args[2], 0, type, "", false, args.Length > 3 ? args[3] : "", args.Length > 4 ? args[4] : "");
+                    Console.WriteLine(valid);
+                    if (!valid)
+                        Console.WriteLine(CValidate.AllowedTypePatternErrorString(type));
+                    return valid ? 0 : 1;
                 default:
-                    Console.Error.WriteLine("usage: Example.exe wininfo | qr TEXT OUTFILE [SIZE] [LEVEL] | splash VERSION | about VERSION");
+                    Console.Error.WriteLine("usage: Example.exe wininfo | qr TEXT OUTFILE [SIZE] [LEVEL] | splash VERSION | about VERSION | validate TYPE TEXT [MIN MAX]");
                     return 2;
             }
         }
