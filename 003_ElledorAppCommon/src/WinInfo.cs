@@ -45,17 +45,20 @@ namespace Elledor.App.Common
             {
                 if (string.IsNullOrEmpty(_moboId))
                 {
-                    var diskspace = new ManagementClass("Win32_BaseBoard").GetInstances();
                     // use the first
                     ManagementObject item = null;
-                    foreach (ManagementObject mo in diskspace)
+                    using (var board = new ManagementClass("Win32_BaseBoard"))
+                    using (var diskspace = board.GetInstances())
                     {
-                        item = mo;
-                        break;
+                        foreach (ManagementObject mo in diskspace)
+                        {
+                            item = mo;
+                            break;
+                        }
                     }
                     // Dots are stripped so the stored value has none; "AB.12.C" becomes "AB12C". A
                     // null or empty serial is not cached, so each read queries WMI again.
-                    _moboId = item["SerialNumber"] as string;
+                    _moboId = item == null ? null : item["SerialNumber"] as string;
                     if (!string.IsNullOrEmpty(_moboId))
                     {
                         _moboId = _moboId.Replace(".", "");
@@ -93,15 +96,17 @@ namespace Elledor.App.Common
         private static string identifier(string wmiClass, string wmiProperty)
         {
             //Return a hardware identifier
-            var mc = new System.Management.ManagementClass(wmiClass);
-            var moc = mc.GetInstances();
-            string id;
-            foreach (ManagementObject current in moc)
+            using (var mc = new System.Management.ManagementClass(wmiClass))
+            using (var moc = mc.GetInstances())
             {
-                if (current[wmiProperty] != null)
+                string id;
+                foreach (ManagementObject current in moc)
                 {
-                    id = current[wmiProperty].ToString();
-                    return id;
+                    if (current[wmiProperty] != null)
+                    {
+                        id = current[wmiProperty].ToString();
+                        return id;
+                    }
                 }
             }
             return string.Empty;

@@ -1,7 +1,8 @@
 // Stand-in for the part of System.Management (WMI, a Windows service) that WinInfo calls; Mono's
 // System.Management throws NotImplementedException. It answers from this machine's files, read
 // below the folder that the environment variable WMI_STANDIN_ROOT names (default "/"):
-// Win32_BaseBoard from /sys/class/dmi/id/board_serial, Win32_Processor from /proc/cpuinfo.
+// Win32_BaseBoard from /sys/class/dmi/id/board_serial (no instance where /sys/class/dmi/id is
+// missing, as on a machine with no DMI tables), Win32_Processor from /proc/cpuinfo.
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -11,7 +12,7 @@ namespace System.Management
     /// <summary>
     /// A WMI class by name; its instances are read from this machine.
     /// </summary>
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         private readonly string _ClassName;
 
@@ -26,6 +27,10 @@ namespace System.Management
             switch (_ClassName)
             {
                 case "Win32_BaseBoard":
+                    if (!Directory.Exists(LocalPath("sys/class/dmi/id")))
+                    {
+                        break;
+                    }
                     var board = new Dictionary<string, object>();
                     string serial = ReadFile("sys/class/dmi/id/board_serial");
                     board["SerialNumber"] = serial == null ? null : serial.Trim();
@@ -59,12 +64,21 @@ namespace System.Management
             return null;
         }
 
-        private static string ReadFile(string relativePath)
+        public void Dispose()
+        {
+        }
+
+        private static string LocalPath(string relativePath)
         {
             string root = Environment.GetEnvironmentVariable("WMI_STANDIN_ROOT");
+            return Path.Combine(string.IsNullOrEmpty(root) ? "/" : root, relativePath);
+        }
+
+        private static string ReadFile(string relativePath)
+        {
             try
             {
-                return File.ReadAllText(Path.Combine(string.IsNullOrEmpty(root) ? "/" : root, relativePath));
+                return File.ReadAllText(LocalPath(relativePath));
             }
             catch (Exception)
             {
@@ -76,7 +90,7 @@ namespace System.Management
     /// <summary>
     /// The instances of a WMI class.
     /// </summary>
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> _Items;
 
@@ -88,6 +102,10 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return _Items.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
     }
 

@@ -28,6 +28,11 @@ namespace Elledor.Tests.ElledorAppCommon
         [Fact]
         public void MotherboardIdIsTheSerialWithoutDotsAndIsKeptOnceFound()
         {
+            // No baseboard instance at all, as on a machine with no DMI tables.
+            Directory.Delete(Path.Combine(_Root, "sys/class/dmi/id"));
+            Assert.Null(WinInfo.MotherboardID);
+            Directory.CreateDirectory(Path.Combine(_Root, "sys/class/dmi/id"));
+
             // No serial yet: nothing is kept, so the next read asks again.
             Assert.Null(WinInfo.MotherboardID);
 
