@@ -19,6 +19,7 @@ namespace Elledor.QRCodeGenerator
         public string RenderImage(string data,string outfile, int imagesizeh, int imagesizew, string errorcorrection)
         {
             string result = string.Empty;
+            Bitmap b = null;
             try
             {
                 // The "base64:" prefix is matched case-insensitively. A value that is exactly the
@@ -50,7 +51,7 @@ namespace Elledor.QRCodeGenerator
                 }
 
                 ByteMatrix byteMatrix = writer.encode(data, BarcodeFormat.QR_CODE, imagesizew, imagesizeh, hints);
-                Bitmap b = new Bitmap(byteMatrix.Width, byteMatrix.Height, System.Drawing.Imaging.PixelFormat.Format1bppIndexed);
+                b = new Bitmap(byteMatrix.Width, byteMatrix.Height, System.Drawing.Imaging.PixelFormat.Format1bppIndexed);
                 System.Drawing.Imaging.BitmapData bd = b.LockBits(new System.Drawing.Rectangle(0, 0, b.Width, b.Height), 
                     System.Drawing.Imaging.ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format1bppIndexed);
                 
@@ -115,6 +116,13 @@ namespace Elledor.QRCodeGenerator
             catch(Exception ex)
             {
                 result = ex.Message;
+            }
+            finally
+            {
+                if (b != null)
+                {
+                    b.Dispose();
+                }
             }
             return result;
         }
