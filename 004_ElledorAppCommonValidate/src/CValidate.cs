@@ -166,7 +166,7 @@ namespace Elledor.App.Common.Validate
                 case ContentValidationType.Alphabetic:
                     return "^[a-zA-Z ]*$";
                 case ContentValidationType.AlphaNumeric:
-                    return "^[a-zA-Z0-9 ]*$";
+                    return "^[a-zA-Z0-9 \\-]*$";
                 case ContentValidationType.Currency:
                     return "^-?\\d+(\\.\\d{2})?$";
                 case ContentValidationType.DocumentText:

@@ -92,6 +92,11 @@ namespace Elledor.App.Common.Validate
                 {
                     break;
                 }
+                else if (reader.NodeType == System.Xml.XmlNodeType.Whitespace)
+                {
+                    // Indentation between child elements is not an entry.
+                    continue;
+                }
                 if (reader.NodeType == System.Xml.XmlNodeType.EndElement)
                 {
                     // Duplicate element names make Add throw ArgumentException.

@@ -51,8 +51,9 @@ namespace Elledor.App.Common.Validate
                 Match match = GuidExpression.Match(input);
                 if (match.Success)
                 {
-                    // Only the matched substring is parsed. Any text around the GUID is ignored.
-                    g = new Guid(match.Value);
+                    // Only the matched substring is parsed, without its hyphens, since some may be
+                    // missing. Any text around the GUID is ignored.
+                    g = new Guid(match.Value.Replace("-", ""));
                     return true;
                 }
             }

@@ -87,9 +87,12 @@ namespace Elledor.App.Common.Validate {
             }
 
             // The timer re-arms only after the handlers finish, so the interval counts from the
-            // end of a tick and not from its start.
-            if (_TimerRunning) {
-                _Timer.Change(IntervalMilliseconds, Timeout.Infinite);
+            // end of a tick and not from its start. The lock keeps a concurrent StopTimer from
+            // falling between the check and the re-arm.
+            lock (_Lock) {
+                if (_TimerRunning) {
+                    _Timer.Change(IntervalMilliseconds, Timeout.Infinite);
+                }
             }
         }
 
@@ -108,15 +111,18 @@ namespace Elledor.App.Common.Validate {
         }
 
         public void StopTimer() {
-            if (_Timer != null) {
-                // Disables the timer without disposing it, so StartTimer can resume it later.
-                _Timer.Change(Timeout.Infinite, Timeout.Infinite);
-            }
+            lock (_Lock) {
+                if (_Timer != null) {
+                    // Disables the timer without disposing it, so StartTimer can resume it later.
+                    _Timer.Change(Timeout.Infinite, Timeout.Infinite);
+                }
 
-            _TimerRunning = false;
+                _TimerRunning = false;
+            }
         }
 
         private System.Threading.Timer _Timer;
+        private readonly object _Lock = new object();
     }
 
     public class MyTimerTickEventArgs : EventArgs {

@@ -509,7 +509,7 @@ namespace Elledor.App.Common.Validate.OAuth2
                 if (text.StartsWith("\"", StringComparison.Ordinal) &&
                     text.EndsWith("\"", StringComparison.Ordinal))
                 {
-                    text = text.Substring(1, text.Length - 2);
+                    text = text.Substring(1, Math.Max(text.Length - 2, 0));
                     try
                     {
                         text = Constants.StringEscapeSequence.Replace(text,
@@ -562,7 +562,8 @@ namespace Elledor.App.Common.Validate.OAuth2
                     }
                 }
 
-                // An empty result adds nothing; a header value of just two quotes unquotes to "".
+                // An empty result adds nothing; a header value of just two quotes, or of one,
+                // unquotes to "".
                 // A non-empty value is percent-decoded with Rfc3986.Decode.
                 if (!string.IsNullOrEmpty(text))
                 {
@@ -580,7 +581,7 @@ namespace Elledor.App.Common.Validate.OAuth2
                     if (text2.StartsWith("\"", StringComparison.Ordinal) &&
                         text2.EndsWith("\"", StringComparison.Ordinal))
                     {
-                        text2 = text2.Substring(1, text2.Length - 2);
+                        text2 = text2.Substring(1, Math.Max(text2.Length - 2, 0));
                         try
                         {
                             text2 = Constants.StringEscapeSequence.Replace(text2,

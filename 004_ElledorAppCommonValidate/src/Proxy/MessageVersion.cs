@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace Elledor.App.Common.Validate.Proxy
 {
@@ -33,9 +34,10 @@ namespace Elledor.App.Common.Validate.Proxy
     }
     #endregion
 
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public static Dictionary<string, List<string>> Version1ContextActions()
     {
-      // The table is built on first use with no lock, so concurrent first calls may race.
+      // The table is built on first use; concurrent first calls wait until it is filled.
       if (_Version1ContextActions == null)
       {
         _Version1ContextActions = new Dictionary<string, List<string>>();
@@ -59,6 +61,7 @@ namespace Elledor.App.Common.Validate.Proxy
     /// <summary>
     /// Version 2 is a copy of version 1 plus the Leader context.
     /// </summary>
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public static Dictionary<string, List<string>> Version2ContextActions()
     {
       if (_Version2ContextActions == null)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace Elledor.App.Common.Validate.Proxy
 {
@@ -34,11 +35,12 @@ namespace Elledor.App.Common.Validate.Proxy
         internal static int[] OrganizationContextTypes;
 
         /// <summary>
-        /// Built lazily on first read with no locking, so two threads reading it first at the same
-        /// time can both build the dictionary.
+        /// Built lazily on first read; like the other offset maps, a concurrent first read waits
+        /// until it is filled.
         /// </summary>
         internal static Dictionary<string, int> ApplicationKeyOffset
         {
+            [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
                 if (_AppKeyOffset == null)
@@ -57,6 +59,7 @@ namespace Elledor.App.Common.Validate.Proxy
         /// </summary>
         internal static Dictionary<string, int> IDOffset
         {
+            [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
                 if (_IDOffset == null)
@@ -86,6 +89,7 @@ namespace Elledor.App.Common.Validate.Proxy
         /// </summary>
         internal static Dictionary<string, int> GuidOffset
         {
+            [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
                 if (_GuidOffset == null)
@@ -109,6 +113,7 @@ namespace Elledor.App.Common.Validate.Proxy
         /// </summary>
         internal static Dictionary<string, int> NameOffset
         {
+            [MethodImpl(MethodImplOptions.Synchronized)]
             get
             {
                 if (_NameOffset == null)
@@ -513,16 +518,20 @@ namespace Elledor.App.Common.Validate.Proxy
         {
             int value = (int)IdentityType.EntityTypeUndefined;
             content = null;
-            // Null or empty input gives EntityTypeUndefined without parsing. If parse errors are
-            // ignored and the content is bad, the empty code reaches int.Parse, which throws.
+            // Null or empty input gives EntityTypeUndefined without parsing, and so does bad
+            // content when parse errors are ignored, since EntityTypeCode then gives an empty code.
             if (identity != null && identity != string.Empty)
-                value = int.Parse(EntityTypeCode(identity, out content, IgnoreParseError), System.Globalization.NumberStyles.AllowHexSpecifier);
+            {
+                string code = EntityTypeCode(identity, out content, IgnoreParseError);
+                if (code != string.Empty)
+                    value = int.Parse(code, System.Globalization.NumberStyles.AllowHexSpecifier);
+            }
             return value;
         }
 
         /// <summary>
-        /// Returns null when the source is not internal, and also when the type-specific Clone
-        /// returns null because the source is not already of that subtype.
+        /// Returns null when the source is not internal. A source that is not already of its type's
+        /// subtype, for which the type-specific Clone returns null, is copied as a SalIdentity.
         /// </summary>
         public static SalIdentity Clone(ProxyIdentity source)
         {
@@ -584,6 +593,8 @@ namespace Elledor.App.Common.Validate.Proxy
                         value = identity;
                         break;
                 }
+                if (value == null)
+                    value = new SalIdentity(source);
             }
             return value;
         }
@@ -707,9 +718,9 @@ namespace Elledor.App.Common.Validate.Proxy
         public object Clone() { return CloneMe(); }
         public SalIdentityIncidentDevice CloneMe() { return new SalIdentityIncidentDevice((IProxyIdentity)this); }
         /// <summary>
-        /// Compares the identity strings; a null other throws.
+        /// Compares the identity strings; a null other is not equal.
         /// </summary>
-        public bool Equals(SalIdentityIncidentDevice other) { return (CompareTo(other.Identity) == 0); }
+        public bool Equals(SalIdentityIncidentDevice other) { return other != null && (CompareTo(other.Identity) == 0); }
         #endregion
 
         #region From Clone
@@ -744,8 +755,8 @@ namespace Elledor.App.Common.Validate.Proxy
 
         #region Clone static Methods
         /// <summary>
-        /// Returns null when the source is not of this type, which leaves SalIDParser.Clone
-        /// returning null for that case.
+        /// Returns null when the source is not of this type; SalIDParser.Clone then copies it as a
+        /// SalIdentity.
         /// </summary>
         public static SalIdentityIncidentDevice Clone(IProxyIdentity source)
         {

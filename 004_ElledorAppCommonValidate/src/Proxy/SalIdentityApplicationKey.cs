@@ -77,8 +77,8 @@ namespace Elledor.App.Common.Validate.Proxy {
         }
 
         public bool Equals(SalIdentityApplicationKey other) {
-            // Compares by identity string. A null other throws.
-            return (this.CompareTo(other.Identity) == 0);
+            // Compares by identity string. A null other is not equal.
+            return other != null && (this.CompareTo(other.Identity) == 0);
         }
 
         /// <summary>

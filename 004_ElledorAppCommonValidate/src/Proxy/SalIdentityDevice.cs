@@ -135,8 +135,7 @@ namespace Elledor.App.Common.Validate.Proxy
     {
       if (other == null)
       {
-        // Unlike the other identity types, a null argument returns false here rather than
-        // throwing.
+        // A null argument returns false rather than throwing.
         return false;
       }
       return (CompareTo(other.Identity) == 0);

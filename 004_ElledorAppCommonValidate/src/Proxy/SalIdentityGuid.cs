@@ -90,8 +90,8 @@ namespace Elledor.App.Common.Validate.Proxy {
 
 
 		public bool Equals( SalGuidIdentity other ) {
-			// Equality here is only a comparison of the identity strings. other must not be null.
-			return CompareTo( other.Identity ) == 0;
+			// Equality here is only a comparison of the identity strings; a null other is unequal.
+			return other != null && CompareTo( other.Identity ) == 0;
 		}
 		/// <summary>
 		/// This returns the same instance, not a copy. It throws unless source is already a
@@ -245,7 +245,7 @@ namespace Elledor.App.Common.Validate.Proxy {
 		/// This compares identity strings only, so Org and AssignmentID play no part in equality.
 		/// </summary>
 		public bool Equals( SalGuidIdentityAssignment other ) {
-			return CompareTo( other.Identity ) == 0;
+			return other != null && CompareTo( other.Identity ) == 0;
 		}
 		/// <summary>
 		/// return a new instance given the source
@@ -400,7 +400,7 @@ namespace Elledor.App.Common.Validate.Proxy {
 		/// equal.
 		/// </summary>
 		public bool Equals( SalGuidIdentityQualification other ) {
-			return CompareTo( other.Identity ) == 0;
+			return other != null && CompareTo( other.Identity ) == 0;
 		}
 		/// <summary>
 		/// return a new instance given the source
@@ -549,7 +549,7 @@ namespace Elledor.App.Common.Validate.Proxy {
 
 
 		public bool Equals( SalGuidIdentityTeam other ) {
-			return CompareTo( other.Identity ) == 0;
+			return other != null && CompareTo( other.Identity ) == 0;
 		}
 		/// <summary>
 		/// return a new instance given the source
@@ -701,7 +701,7 @@ namespace Elledor.App.Common.Validate.Proxy {
 
 
 		public bool Equals( SalGuidIdentityEquipment other ) {
-			return CompareTo( other.Identity ) == 0;
+			return other != null && CompareTo( other.Identity ) == 0;
 		}
 		/// <summary>
 		/// return a new instance given the source
@@ -877,7 +877,7 @@ namespace Elledor.App.Common.Validate.Proxy {
 		/// Names, ResponderID and Org are ignored. Only the identity string is compared.
 		/// </summary>
 		public bool Equals( SalGuidIdentityResponder other ) {
-			return CompareTo( other.Identity ) == 0;
+			return other != null && CompareTo( other.Identity ) == 0;
 		}
 		/// <summary>
 		/// return a new instance given the source
@@ -1047,7 +1047,7 @@ namespace Elledor.App.Common.Validate.Proxy {
 		}
 
 		public bool Equals( SalGuidIdentityOrg other ) {
-			return CompareTo( other.Identity ) == 0;
+			return other != null && CompareTo( other.Identity ) == 0;
 		}
 
 		/// <summary>

@@ -154,8 +154,8 @@ namespace Elledor.App.Common.Validate.Proxy
     // Determines whether the specified SalIdentity is equal to this System.String
     public bool Equals(SalIdentityMedical other)
     {
-      // A null other throws here; there is no null check in this overload.
-      return (CompareTo(other.Identity) == 0);
+      // A null other is not equal.
+      return other != null && (CompareTo(other.Identity) == 0);
     }
 
     // Section to cast an object type

@@ -49,8 +49,10 @@ namespace Elledor.App.Common.Validate.Proxy
                 if (!IsParsable(value))
                     throw new ApplicationException("Elledor.App.Common.Validate.Proxy.SalIdentityOrganization bad identity content");
 
-                // go
+                // go, and drop the parts cached from the previous identity
                 base.Identity = value;
+                _SalOrgID = null;
+                _OrgIdentity = null;
 
             } // end set
         }
@@ -193,7 +195,7 @@ namespace Elledor.App.Common.Validate.Proxy
         /// </summary>
         String _SalOrgID = null;
         /// <summary>
-        /// Cached after the first non-empty read. Later changes to Identity do not refresh it.
+        /// Cached after the first non-empty read, until Identity is set again.
         /// </summary>
         [XmlIgnore]
         public String SalOrgID
@@ -230,14 +232,14 @@ namespace Elledor.App.Common.Validate.Proxy
         [XmlIgnore]
         public SalIdentityOrganization OrgIdentity
         {
-            // Built once and then reused for the life of this object.
+            // Built once and then reused until Identity is set again.
             get
             {
                 // make organization identity, if will have to
                 if (_OrgIdentity == null)
                     _OrgIdentity = new SalIdentityOrganization(SalOrgCountryCode, SalOrgStateCode, SalOrgTypeCode, SalOrgID, String.Empty, Int32.MinValue);
 
-                // The same instance is returned on every later read.
+                // The same instance is returned on every later read of this identity.
                 return _OrgIdentity;
             }
         }
@@ -274,8 +276,8 @@ namespace Elledor.App.Common.Validate.Proxy
         new public bool Equals(SalIdentityOrganization other)
         {
             // Equality is decided by the Identity string alone; Description and PrimaryKey are
-            // ignored.
-            return CompareTo(other.Identity) == 0;
+            // ignored. A null other is not equal.
+            return other != null && CompareTo(other.Identity) == 0;
         }
         #endregion IEquatable<T>
 

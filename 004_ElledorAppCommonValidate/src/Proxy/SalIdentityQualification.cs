@@ -149,8 +149,8 @@ namespace Elledor.App.Common.Validate.Proxy
         new public bool Equals(SalIdentityQualification other)
         {
             // Equality is decided by the Identity string alone; Description and PrimaryKey are
-            // ignored.
-            return CompareTo(other.Identity) == 0;
+            // ignored. A null other is not equal.
+            return other != null && CompareTo(other.Identity) == 0;
         }
         #endregion IEquatable<T>
 

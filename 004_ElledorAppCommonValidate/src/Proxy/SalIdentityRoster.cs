@@ -141,8 +141,8 @@ namespace Elledor.App.Common.Validate.Proxy
     // Determines whether the specified SalIdentity is equal to this System.String
     public bool Equals(SalIdentityRoster other)
     {
-      // Throws on a null argument.
-      return (CompareTo(other.Identity) == 0);
+      // A null other is not equal.
+      return other != null && (CompareTo(other.Identity) == 0);
     }
 
     // Section to cast an object type

@@ -41,8 +41,6 @@ namespace Elledor.App.Common.Validate.Storage
                 serializer = new XmlSerializer(typeof(T));
 
                 serializer.Serialize(ms, im);
-
-                currentDomain.AssemblyResolve -= new ResolveEventHandler(currentDomain_AssemblyResolve);
             }
             catch (Exception e)
             {
@@ -50,6 +48,7 @@ namespace Elledor.App.Common.Validate.Storage
             }
             finally
             {
+                AppDomain.CurrentDomain.AssemblyResolve -= new ResolveEventHandler(currentDomain_AssemblyResolve);
                 if (ms != null)
                 {
                     result = ms.ToArray();
@@ -106,8 +105,6 @@ namespace Elledor.App.Common.Validate.Storage
                 serializer = new XmlSerializer(typeof(T));
                 result = (T)serializer.Deserialize(ms);
 
-                currentDomain.AssemblyResolve -= new ResolveEventHandler(currentDomain_AssemblyResolve);
-
                 // Call the XMLPostProcess function in the T object if the object implements the IXMLSerialization interface
                 IXMLSerialization ixs = result as IXMLSerialization;
                 if (ixs != null)
@@ -118,6 +115,10 @@ namespace Elledor.App.Common.Validate.Storage
             catch (Exception e)
             {
                 throw e;
+            }
+            finally
+            {
+                AppDomain.CurrentDomain.AssemblyResolve -= new ResolveEventHandler(currentDomain_AssemblyResolve);
             }
             return result;
         }
@@ -180,6 +181,7 @@ namespace Elledor.App.Common.Validate.Storage
             }
             catch
             {
+                throw;
             }
             return result;
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Text;
 using System.Xml.Serialization;
 
 namespace Elledor.App.Common.Validate.Storage
@@ -11,6 +12,9 @@ namespace Elledor.App.Common.Validate.Storage
         private string _FullFileName;
 
         private Dictionary<string, SettingsPersistenceData> Data = new Dictionary<string,SettingsPersistenceData>();
+
+        // The framework does not cache a serializer built with a root attribute, so it is kept here.
+        private static XmlSerializer _RootSerializer;
 
         public SettingsPersistence()
         {
@@ -80,7 +84,7 @@ namespace Elledor.App.Common.Validate.Storage
                 xRoot.ElementName = "ArrayOfSettingsPersistenceData";
                 xRoot.IsNullable = true;
 
-                serializer = new XmlSerializer(typeof(List<SettingsPersistenceData>),xRoot);
+                serializer = _RootSerializer ?? (_RootSerializer = new XmlSerializer(typeof(List<SettingsPersistenceData>),xRoot));
 
                 sw = new StreamWriter(FullFileName,false);
 
@@ -113,7 +117,7 @@ namespace Elledor.App.Common.Validate.Storage
                 xRoot.ElementName = "ArrayOfSettingsPersistenceData";
                 xRoot.IsNullable = true;
 
-                serializer = new XmlSerializer(typeof(List<SettingsPersistenceData>), xRoot);
+                serializer = _RootSerializer ?? (_RootSerializer = new XmlSerializer(typeof(List<SettingsPersistenceData>), xRoot));
 
                 FileInfo fi = new FileInfo(FullFileName);
                 if (fi.Exists)
@@ -280,8 +284,6 @@ namespace Elledor.App.Common.Validate.Storage
                 serializer = new XmlSerializer(typeof(StringList));
 
                 serializer.Serialize(ms, im);
-
-                currentDomain.AssemblyResolve -= new ResolveEventHandler(currentDomain_AssemblyResolve);
             }
             catch (Exception e)
             {
@@ -289,6 +291,7 @@ namespace Elledor.App.Common.Validate.Storage
             }
             finally
             {
+                AppDomain.CurrentDomain.AssemblyResolve -= new ResolveEventHandler(currentDomain_AssemblyResolve);
                 if (ms != null)
                 {
                     byte[] buffer = ms.GetBuffer();
@@ -362,12 +365,14 @@ namespace Elledor.App.Common.Validate.Storage
 
                 serializer = new XmlSerializer(typeof(StringList));
                 result = (StringList)serializer.Deserialize(ms);
-
-                currentDomain.AssemblyResolve -= new ResolveEventHandler(currentDomain_AssemblyResolve);
             }
             catch (Exception e)
             {
                 throw e;
+            }
+            finally
+            {
+                AppDomain.CurrentDomain.AssemblyResolve -= new ResolveEventHandler(currentDomain_AssemblyResolve);
             }
 
             return result;
@@ -413,13 +418,7 @@ namespace Elledor.App.Common.Validate.Storage
         /// <returns>Converted String</returns>
         private static string ToStringFromBytes(byte[] data, int offset, int length)
         {
-            char[] result = new char[length];
-
-            for (int i = 0; i < length; i++)
-            {
-                result[i] = (char)data[offset + i];
-            }
-            return new string(result);
+            return Encoding.UTF8.GetString(data, offset, length);
         }
 
         /// <summary>
@@ -429,15 +428,7 @@ namespace Elledor.App.Common.Validate.Storage
         /// <returns>Converted bytes</returns>
         private static byte[] ToBytes(string data)
         {
-            char[] charStr = data.ToCharArray();
-            byte[] bData = new byte[charStr.Length];
-
-            for (int i = 0; i < charStr.Length; i++)
-            {
-                bData[i] = (byte)charStr[i];
-            }
-
-            return bData;
+            return Encoding.UTF8.GetBytes(data);
         }
         #endregion
     }

@@ -44,6 +44,8 @@ namespace Elledor.Tests.ElledorAppCommonValidate
             Assert.True(GuidExtensions.GetGuid("id=" + g.ToString("N") + ";", out found));
             Assert.Equal(g, found);
             Assert.True(GuidExtensions.IsGuid("before " + g + " after"));
+            Assert.True(GuidExtensions.GetGuid("0f8fad5b-d9cb469fa16570867728950e", out found));
+            Assert.Equal(g, found);
             Assert.False(GuidExtensions.GetGuid("no guid in this text at all, none", out found));
             Assert.Equal(Guid.Empty, found);
             Assert.False(GuidExtensions.IsGuid(null));

@@ -88,6 +88,8 @@ namespace Elledor.Tests.ElledorAppCommonValidate
             var location = new SalIdentityLocation(g, "location", 2);
             Assert.Equal(g, location.GUID);
             Assert.IsType<SalIdentityLocation>(SalIdentity.Resolve(location.Identity));
+            // A plain identity of a known type is copied, not lost.
+            Assert.Equal(incident.Identity, SalIDParser.Clone(new ProxyIdentity(incident.Identity)).Identity);
 
             var org = new SalGuidIdentityOrg(g, "USA", "TEX", "FD", "42", "org", 1);
             Assert.Equal(g, org.GUID);
@@ -114,6 +116,10 @@ namespace Elledor.Tests.ElledorAppCommonValidate
             Assert.Throws<ApplicationException>(() => new SalIdentityPatient().Identity = "0\t4\tUSA\tTEX\tFD\t42\tR7");
             Assert.Throws<ApplicationException>(() => new SalIdentity().Identity = "1\t4\tx");
             Assert.Null(SalIdentity.Resolve("1\t4\tx"));
+            string[] content;
+#pragma warning disable 612
+            Assert.Equal((int)IdentityType.EntityTypeUndefined, SalIDParser.EntityType("1\t4\tx", out content, true));
+#pragma warning restore 612
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Text;
 using System.Xml;
 using Elledor.App.Common.Validate.Storage;
@@ -56,7 +57,7 @@ namespace Elledor.Tests.ElledorAppCommonValidate
             Sample copy = GenericBinarySerialization<Sample>.FromBase64(GenericBinarySerialization<Sample>.ToBase64(sample));
             Assert.Equal("bin", copy.Name);
             Assert.Equal(7, copy.Count);
-            Assert.Empty(GenericBinarySerialization<StorageTests>.ToBytes(this));
+            Assert.Throws<SerializationException>(() => GenericBinarySerialization<StorageTests>.ToBytes(this));
         }
 
         [Fact]

@@ -30,6 +30,7 @@ namespace Elledor.Tests.ElledorAppCommonValidate
             Assert.True(CValidate.ValidateText("  ", 0, ContentValidationType.Int32, "", true, "", ""));
             Assert.False(CValidate.ValidateText("", 0, ContentValidationType.Int32, "", false, "", ""));
             Assert.False(CValidate.ValidateText("abcdef", 5, ContentValidationType.Alphabetic, "", false, "", ""));
+            Assert.True(CValidate.ValidateText("AB-12 x", 0, ContentValidationType.AlphaNumeric, "", false, "", ""));
 
             Assert.Equal("^-[0-9]*$|^[0-9]*$", CValidate.AllowedTypePattern(ContentValidationType.Int32));
             Assert.Equal("Currency expected (- . and 0-9)", CValidate.AllowedTypePatternErrorString(ContentValidationType.Currency));
@@ -93,6 +94,13 @@ namespace Elledor.Tests.ElledorAppCommonValidate
             Assert.Equal("Invalid Value", columns.Validator.Validate(columns, "Age", "forty"));
             Assert.Equal("Invalid Value", columns.Validator.Validate(columns, "When", "no date"));
             Assert.Equal("No column info", columns.Validator.Validate(columns, "Height", "1"));
+
+            // A clone's child columns are its own.
+            var person = new clsColumn("Person", "System.String", true, 0, true, "", "", "", "", ContentValidationType.None, "", new Dictionary<string, clsColumn> { { "Name", columns.ColumnDefs["Name"] } });
+            clsColumn copy = person.CloneMe();
+            copy.Columns["Name"].MaxLength = 50;
+            copy.Columns.Clear();
+            Assert.Equal(5, person.Columns["Name"].MaxLength);
         }
 
         [Fact]

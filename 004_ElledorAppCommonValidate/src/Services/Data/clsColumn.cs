@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 namespace Elledor.App.Common.Validate.Services.Data
 {
     /// <summary>
@@ -489,8 +490,8 @@ namespace Elledor.App.Common.Validate.Services.Data
         /// <returns>deep copy of clsColumn</returns>
         public clsColumn CloneMe()
         {
-            // new
-            return new clsColumn(Name, DataType, IsNullable, MaxLength, Editable, ValueMinimim, ValueMinimimEquation, ValueMaximum, ValueMaximumEquation, ValidationType, CustomRegularExpression, Columns);
+            // new, with its own copies of the child columns
+            return new clsColumn(Name, DataType, IsNullable, MaxLength, Editable, ValueMinimim, ValueMinimimEquation, ValueMaximum, ValueMaximumEquation, ValidationType, CustomRegularExpression, Columns == null ? null : Columns.ToDictionary(child => child.Key, child => child.Value.CloneMe()));
         }
         #endregion ICloneable
 
