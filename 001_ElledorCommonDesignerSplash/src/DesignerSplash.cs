@@ -6,11 +6,7 @@ using System.Security.Permissions;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using Elledor.Common.DesignerSplash.Properties;
-using LicenseStatus = Elledor.Common.DesignerSplash.LicenseStatus;
-using _StartupMessage = Elledor.Common.Startup.StartupMessage;
-using _ApplicationStartup = Elledor.Common.Startup.ApplicationStartup;
-using _SplashBox = Elledor.Common.Startup.SplashBox;
-using _AboutBox = Elledor.Common.Startup.AboutBox;
+using Elledor.Common.Startup;
 
 namespace Elledor.Common.DesignerSplash
 {
@@ -58,7 +54,7 @@ namespace Elledor.Common.DesignerSplash
         {
             // The product name is passed twice and a zero is passed for the same parameter in both
             // calls; keep them matching so the About box and splash agree.
-            _ApplicationStartup.GoShowAbout(
+            ApplicationStartup.GoShowAbout(
                 version,
                 _config.License.ApplicationName,
                 _config.License.ApplicationName,
@@ -74,12 +70,10 @@ namespace Elledor.Common.DesignerSplash
         /// Displays the Show Splash Screen sequence in the simplest of methods.
         /// </summary>
         /// <param name="version">The <b>Version</b> number to display.</param>
-        /// <returns>Licenese Status</returns>
+        /// <returns>License status</returns>
         public LicenseStatus ShowSplash(string version, int timeout)
         {
-            // This initial value is always overwritten by the result of the startup call.
-            LicenseStatus status = LicenseStatus.NotLicensed;
-            status = _ApplicationStartup.GoShowSplash(
+            return ApplicationStartup.GoShowSplash(
                 version,
                 _config.License.ApplicationName,
                 _config.License.ApplicationName,
@@ -89,7 +83,6 @@ namespace Elledor.Common.DesignerSplash
                 (Color)_config.TextSettings.Color,
                 Resources.IDdesignerSplash,
                 (Rectangle)_config.TextSettings.Area);
-            return status;
         }
 
         #endregion

@@ -27,7 +27,7 @@ namespace Elledor.Common.DesignerSplash
         /// <summary>
         /// Displays the Show Splash Screen sequence in the simplest of methods.
         /// </summary>
-        /// <returns>Licenese Status</returns>
+        /// <returns>License status</returns>
         LicenseStatus ShowSplash(string text, int timeout);
 
     }
