@@ -135,9 +135,9 @@ namespace Elledor.QRCodeGenerator
             string result = data;
             try
             {
-                byte[] baText2BeEncrypt = Convert.FromBase64String(data);
+                byte[] decodedBytes = Convert.FromBase64String(data);
                 Encoding encode = Encoding.GetEncoding("iso-8859-1");
-                result = encode.GetString(baText2BeEncrypt);
+                result = encode.GetString(decodedBytes);
             }
             catch (Exception)
             {
