@@ -48,9 +48,9 @@ namespace Elledor.App.Common
                     // use the first
                     ManagementObject item = null;
                     using (var board = new ManagementClass("Win32_BaseBoard"))
-                    using (var diskspace = board.GetInstances())
+                    using (var instances = board.GetInstances())
                     {
-                        foreach (ManagementObject mo in diskspace)
+                        foreach (ManagementObject mo in instances)
                         {
                             item = mo;
                             break;
@@ -70,8 +70,7 @@ namespace Elledor.App.Common
 
         public static string GetCPUId()
         {
-            string cpuInfo = string.Empty;
-            cpuInfo = identifier("Win32_Processor", "UniqueId");
+            string cpuInfo = identifier("Win32_Processor", "UniqueId");
             // Properties are tried in a fixed order and the first non-empty one wins. Changing the
             // order changes the id returned on machines that expose several.
             if (cpuInfo == "")
@@ -99,13 +98,11 @@ namespace Elledor.App.Common
             using (var mc = new System.Management.ManagementClass(wmiClass))
             using (var moc = mc.GetInstances())
             {
-                string id;
                 foreach (ManagementObject current in moc)
                 {
                     if (current[wmiProperty] != null)
                     {
-                        id = current[wmiProperty].ToString();
-                        return id;
+                        return current[wmiProperty].ToString();
                     }
                 }
             }
