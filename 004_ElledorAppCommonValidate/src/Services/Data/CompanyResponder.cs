@@ -6,7 +6,7 @@ using Elledor.App.Common.Validate.Services.Company;
 namespace Elledor.App.Common.Validate.Services.Data
 {
     /// <summary>
-    /// A responder in a company's member list; its role, seat position and leader flag are in CompanyResponder.2.cs.
+    /// A responder in a company's member list; its role, seat position and leader flag are in CompanyResponder.Crew.cs.
     /// </summary>
     public partial class CompanyResponder : CompanyMember, ICompanyResponder
     {

@@ -1,7 +1,3 @@
-using Collections = System.Collections;
-using Diagnostics = System.Diagnostics;
-
-
 namespace Elledor.App.Common.Validate.Services.Data {
     /// <summary>
     /// A crew member record that adds a role, a seat position and a leader flag to what
