@@ -499,20 +499,20 @@ namespace Elledor.App.Common.Validate.OAuth2
             }
 
             NameValueCollection nameValueCollection = new NameValueCollection();
-            Match match = Constants.OAuth2BearerCredentialRegex.Match(authHeader);
-            if (match.Success)
+            Match bearerMatch = Constants.OAuth2BearerCredentialRegex.Match(authHeader);
+            if (bearerMatch.Success)
             {
                 //PARAM_bearer
-                string text = authHeader.Substring(match.Length);
+                string credential = authHeader.Substring(bearerMatch.Length);
                 // Only a value that starts and ends with a double quote is unquoted and unescaped.
                 // An unquoted value is used as it stands.
-                if (text.StartsWith("\"", StringComparison.Ordinal) &&
-                    text.EndsWith("\"", StringComparison.Ordinal))
+                if (credential.StartsWith("\"", StringComparison.Ordinal) &&
+                    credential.EndsWith("\"", StringComparison.Ordinal))
                 {
-                    text = text.Substring(1, Math.Max(text.Length - 2, 0));
+                    credential = credential.Substring(1, Math.Max(credential.Length - 2, 0));
                     try
                     {
-                        text = Constants.StringEscapeSequence.Replace(text,
+                        credential = Constants.StringEscapeSequence.Replace(credential,
                             delegate(Match m)
                             {
                                 // A one-character group not listed below comes back as itself,
@@ -548,43 +548,40 @@ namespace Elledor.App.Common.Validate.OAuth2
                                     }
                                 }
 
-                                return string.Format(CultureInfo.InvariantCulture, "{0}", new object[]
-                                {
-                                char.Parse(group.Value)
-                                });
+                                return string.Format(CultureInfo.InvariantCulture, "{0}", char.Parse(group.Value));
                             });
                     }
                     catch (FormatException)
                     {
                         // A bad escape discards the whole credential. The null then fails the
                         // check below, so no bearer entry is added.
-                        text = null;
+                        credential = null;
                     }
                 }
 
                 // An empty result adds nothing; a header value of just two quotes, or of one,
                 // unquotes to "".
                 // A non-empty value is percent-decoded with Rfc3986.Decode.
-                if (!string.IsNullOrEmpty(text))
+                if (!string.IsNullOrEmpty(credential))
                 {
                     // Finally, we construct the bearer output
-                    nameValueCollection.Add(Constants.OAuth2PARAM_bearer, Rfc3986.Decode(text));
+                    nameValueCollection.Add(Constants.OAuth2PARAM_bearer, Rfc3986.Decode(credential));
                 }
             }
             else
             {
-                Match match2 = Constants.OAuth2BasicCredentialRegex.Match(authHeader);
-                if (match2.Success)
+                Match basicMatch = Constants.OAuth2BasicCredentialRegex.Match(authHeader);
+                if (basicMatch.Success)
                 {
                     //PARAM_basic
-                    string text2 = authHeader.Substring(match2.Length);
-                    if (text2.StartsWith("\"", StringComparison.Ordinal) &&
-                        text2.EndsWith("\"", StringComparison.Ordinal))
+                    string credential = authHeader.Substring(basicMatch.Length);
+                    if (credential.StartsWith("\"", StringComparison.Ordinal) &&
+                        credential.EndsWith("\"", StringComparison.Ordinal))
                     {
-                        text2 = text2.Substring(1, Math.Max(text2.Length - 2, 0));
+                        credential = credential.Substring(1, Math.Max(credential.Length - 2, 0));
                         try
                         {
-                            text2 = Constants.StringEscapeSequence.Replace(text2,
+                            credential = Constants.StringEscapeSequence.Replace(credential,
                                 delegate(Match m)
                                 {
                                     // Same escape handling as the bearer branch.
@@ -618,27 +615,24 @@ namespace Elledor.App.Common.Validate.OAuth2
                                         }
                                     }
 
-                                    return string.Format(CultureInfo.InvariantCulture, "{0}", new object[]
-                                    {
-                                    char.Parse(group.Value)
-                                    });
+                                    return string.Format(CultureInfo.InvariantCulture, "{0}", char.Parse(group.Value));
                                 });
                         }
                         catch (FormatException)
                         {
                             // As with bearer, a bad escape drops the Basic credential without an
                             // error.
-                            text2 = null;
+                            credential = null;
                         }
                     }
 
                     // The value is percent-decoded, then Base64-decoded and read as UTF-8, e.g.
                     // "dXNlcjpwYXNz" becomes "user:pass". Invalid Base64 throws FormatException
                     // here, outside the try, and that exception leaves the parse.
-                    if (!string.IsNullOrEmpty(text2))
+                    if (!string.IsNullOrEmpty(credential))
                     {
                         // Finally, we construct the basic output
-                        nameValueCollection.Add(Constants.OAuth2PARAM_basic, Encoding.UTF8.GetString(Convert.FromBase64String(Rfc3986.Decode(text2))));
+                        nameValueCollection.Add(Constants.OAuth2PARAM_basic, Encoding.UTF8.GetString(Convert.FromBase64String(Rfc3986.Decode(credential))));
                     }
                 }
             }
@@ -652,34 +646,34 @@ namespace Elledor.App.Common.Validate.OAuth2
         /// </summary>
         private static ResultInfo<string[]> CheckForDuplicateReservedParameters(params NameValueCollection[] paramCollections)
         {
-            List<string> list = new List<string>();
-            foreach (string text in Constants.ReservedParameterNames)
+            List<string> duplicates = new List<string>();
+            foreach (string name in Constants.ReservedParameterNames)
             {
-                int num = 0;
+                int count = 0;
                 foreach (NameValueCollection nameValueCollection in paramCollections)
                 {
                     if (nameValueCollection != null)
                     {
-                        string[] values = nameValueCollection.GetValues(text);
+                        string[] values = nameValueCollection.GetValues(name);
                         if (values != null)
                         {
-                            num += values.Length;
+                            count += values.Length;
                         }
                     }
                 }
 
-                if (num > 1)
+                if (count > 1)
                 {
-                    list.Add(text);
+                    duplicates.Add(name);
                 }
             }
 
-            if (list.Count <= 0)
+            if (duplicates.Count <= 0)
             {
                 return new ResultInfo<string[]>(true, null);
             }
 
-            return new ResultInfo<string[]>(false, list.ToArray());
+            return new ResultInfo<string[]>(false, duplicates.ToArray());
         }
         
         /// <summary>
@@ -708,12 +702,12 @@ namespace Elledor.App.Common.Validate.OAuth2
         private NameValueCollection OAuthRequestParams(params string[] excludedParameters)
         {
             NameValueCollection nameValueCollection = new NameValueCollection();
-            foreach (string text in this.parameters.Keys)
+            foreach (string name in this.parameters.Keys)
             {
-                if (this.parameters[text] != null &&
-                    Array.IndexOf<string>(excludedParameters, text) < 0)
+                if (this.parameters[name] != null &&
+                    Array.IndexOf<string>(excludedParameters, name) < 0)
                 {
-                    nameValueCollection.Add(text, this.parameters[text]);
+                    nameValueCollection.Add(name, this.parameters[name]);
                 }
             }
 
