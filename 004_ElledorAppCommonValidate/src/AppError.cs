@@ -25,13 +25,11 @@ namespace Elledor.App.Common.Validate {
         /// DescriptionData, and the culture is fixed to en-US.
         /// </summary>
         public AppError(string methodName, System.Exception ex) {
-            string cultureName = "en-US";
-
             Description = "Critical Error";
             Code = AppErrorCode.CriticalError;
             DescriptionData = new string[] { methodName };
             CriticalException = ex;
-            CultureName = cultureName;
+            CultureName = "en-US";
         }
 
         public AppErrorCode Code { get { return _Code; } set { _Code = value; } }

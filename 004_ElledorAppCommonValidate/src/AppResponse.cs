@@ -1,5 +1,3 @@
-using Collections = System.Collections;
-using Diagnostics = System.Diagnostics;
 using System.Collections.Generic;
 
 namespace Elledor.App.Common.Validate {

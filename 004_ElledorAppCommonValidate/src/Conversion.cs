@@ -44,8 +44,7 @@ namespace Elledor.App.Common.Validate
                 settings.IgnoreProcessingInstructions = true;
                 using (System.Xml.XmlReader reader = XmlReader.Create(sr, settings))
                 {
-                    results = ConvertToDictionary(reader);
-                    return results;
+                    return ConvertToDictionary(reader);
                 }
             }
         }

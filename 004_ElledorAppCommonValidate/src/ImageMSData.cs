@@ -1,6 +1,4 @@
 using System.IO;
-using Diagnostics = System.Diagnostics;
-using Collections = System.Collections;
 
 namespace Elledor.App.Common.Validate {
     /// <summary>

@@ -110,7 +110,7 @@ namespace Elledor.App.Common.Validate {
             get { return _JPegImageQuality; }
             set {
                 // Clamps to the range 0 to 100. For example, 150 becomes 100 and -5 becomes 0.
-                _JPegImageQuality = (long) ((value < 0L) ? 0L : (value > 100L) ? 100L : value);
+                _JPegImageQuality = (value < 0L) ? 0L : (value > 100L) ? 100L : value;
             }
         }
 

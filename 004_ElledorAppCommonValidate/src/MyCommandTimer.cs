@@ -37,9 +37,8 @@ namespace Elledor.App.Common.Validate
                 {
                     Tick(this, ea);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    String tmp = ex.Message;
                 }
             }
         }
@@ -344,9 +343,8 @@ namespace Elledor.App.Common.Validate
                     {
                         if (_t != null)
                         {
-                            // -1 is Timeout.Infinite: callbacks stop, but the timer is kept for
-                            // resuming.
-                            _t.Change(-1, -1);
+                            // Callbacks stop, but the timer is kept for resuming.
+                            _t.Change(Timeout.Infinite, Timeout.Infinite);
                         }
                     }
                     else

@@ -81,8 +81,7 @@ namespace Elledor.App.Common.Validate {
                 // timer from re-arming.
                 try {
                     Tick(this, e);
-                } catch (Exception ex) {
-                    string message = ex.Message;
+                } catch (Exception) {
                 }
             }
 

@@ -1,7 +1,5 @@
 using System;
 using Elledor.App.Common.Validate.Services.Qualification.Metric;
-using Collections = System.Collections;
-using Diagnostics = System.Diagnostics;
 
 
 namespace Elledor.App.Common.Validate.Services.Data {

@@ -1,6 +1,4 @@
 using System;
-using Collections = System.Collections;
-using Diagnostics = System.Diagnostics;
 
 namespace Elledor.App.Common.Validate.Services.Data {
     public class QualificationIdentity : Elledor.App.Common.Validate.Services.Qualification.IQualificationIdentity {

@@ -1,6 +1,4 @@
 using System;
-using Collections = System.Collections;
-using Diagnostics = System.Diagnostics;
 using Elledor.App.Common.Validate.Services.Note;
 
 namespace Elledor.App.Common.Validate.Services.Data {
