@@ -161,29 +161,19 @@ namespace Elledor.App.Common.Validate.Storage
         }
         public static byte[] ToBytes(T obj)
         {
-            byte[] result = new byte[0];
-
-            try
+            using (MemoryStream msData = new MemoryStream())
             {
-                using (MemoryStream msData = new MemoryStream())
-                {
-                    BinaryFormatter binaryFormatter = new BinaryFormatter();
+                BinaryFormatter binaryFormatter = new BinaryFormatter();
 
-                    binaryFormatter.Context =
-                        new StreamingContext(StreamingContextStates.Clone);
+                binaryFormatter.Context =
+                    new StreamingContext(StreamingContextStates.Clone);
 
-                    binaryFormatter.Serialize(msData, obj);
+                binaryFormatter.Serialize(msData, obj);
 
-                    msData.Position = 0;
+                msData.Position = 0;
 
-                    result = msData.ToArray();
-                }
+                return msData.ToArray();
             }
-            catch
-            {
-                throw;
-            }
-            return result;
         }
 
         public static T FromBase64(string base64Content)
